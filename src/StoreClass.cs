@@ -128,10 +128,10 @@ public class StoreClass : MonoBehaviour, IStoreListener
 
 
 	//This callback method gets called if there is any kind of failure in the process of purchase or any connection issues
-	public void OnPurchaseFailed(Product i, PurchaseFailureReason p)
+	public void OnPurchaseFailed(Product product, PurchaseFailureReason reason)
 	{
-		Debug.Log("purchase failed of reason : " + p.ToString());
-		ShowMessage.msg.showMsg("purchase failed of reason : " + p.ToString());
+		Debug.Log("purchase failed of reason : " + reason);
+		ShowMessage.msg.showMsg("purchase failed of reason : " + reason);
 	}
 
 	//This is the callback which is invoked when Purchase get successfully completed
