@@ -49,8 +49,7 @@ public class StoreClass : MonoBehaviour, IStoreListener
 	void Start()
 	{
 		storeClass = this;
-		StandardPurchasingModule module = StandardPurchasingModule.Instance();
-		ConfigurationBuilder builder = ConfigurationBuilder.Instance(module);
+		ConfigurationBuilder builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
 		builder.AddProduct(coins15000, ProductType.Consumable, new IDs {
                 { coins15000, AppleAppStore.Name },
                 { coins15000, GooglePlay.Name }
@@ -100,8 +99,7 @@ public class StoreClass : MonoBehaviour, IStoreListener
 	{
 		ShowMessage.msg.showMsg("OnInitialized");
 		m_Controller = controller;
-		var appleExtensions = extensions.GetExtension<IAppleExtensions>();
-		appleExtensions.RegisterPurchaseDeferredListener(OnDeferred);
+		extensions.GetExtension<IAppleExtensions>().RegisterPurchaseDeferredListener(OnDeferred);
 	}
 
 	public void OnInitializeFailed(InitializationFailureReason error)
