@@ -95,7 +95,7 @@ public enum GUNS
 public enum GangsterStateS
 {
     Idle,   // nothing to do just idle
-    ReadyFight,   // idle and ready, when the gun type is a homails
+    ReadyFight,   // idle and ready, when the gun type is AK47
     Hide,   // hiding when the gun type is shotgun 
     Fighting,   // fighting
     FindingPlayer, // find my enemy
